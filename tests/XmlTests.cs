@@ -1,6 +1,6 @@
 using System;
+using System.Diagnostics;
 using System.IO;
-using System.Reflection;
 using System.Xml;
 using System.Xml.Serialization;
 using CYNOTEC.TPS.Common.Model.Types;
@@ -84,9 +84,11 @@ namespace CYNOTEC.TPS.Common.Model.Types.Tests
             var company = (string)assembly.GetType("CYNOTEC.TPS.Version.VersionInfo")
                 .GetField("CORE_COMPANY_NAME").GetRawConstantValue();
 
-            Assert.Equal("16.1.5.49", assembly.GetCustomAttribute<AssemblyFileVersionAttribute>().Version);
+            var file = FileVersionInfo.GetVersionInfo(assembly.Location);
+
+            Assert.Equal("16.1.5.49", file.FileVersion);
+            Assert.Equal(company, file.CompanyName);
             Assert.Equal(new System.Version(16, 1, 5, 49), assembly.GetName().Version);
-            Assert.Equal(company, assembly.GetCustomAttribute<AssemblyCompanyAttribute>().Company);
         }
     }
 }
