@@ -1,7 +1,5 @@
 using System;
 using System.Globalization;
-using System.IO;
-using System.Xml.Serialization;
 using CYNOTEC.TPS.Common.Model.Types;
 using Xunit;
 
@@ -37,10 +35,9 @@ namespace CYNOTEC.TPS.Common.Model.Types.Tests
             Array.Sort(sorted);
             Assert.Equal(new[] { b, a }, sorted);
 
-            var xml = new StringWriter();
-            new XmlSerializer(typeof(DoseValue)).Serialize(xml, new DoseValue(2.5, "%"));
-            Assert.Contains("<Dose>2.5</Dose>", xml.ToString());
-            Assert.Contains("<Unit>%</Unit>", xml.ToString());
+            var xml = Xml.Serialize(new DoseValue(2.5, "%"));
+            Assert.Contains("<Dose>2.5</Dose>", xml);
+            Assert.Contains("<Unit>%</Unit>", xml);
         }
 
         [Fact]

@@ -1,7 +1,5 @@
 using System;
 using System.Globalization;
-using System.IO;
-using System.Xml.Serialization;
 using CYNOTEC.TPS.Common.Model.Types;
 using Xunit;
 
@@ -24,9 +22,7 @@ namespace CYNOTEC.TPS.Common.Model.Types.Tests
             Assert.True(new BeamNumber(2) != new BeamNumber(1));
             Assert.Equal(3, (int)new BeamNumber(new BeamNumber(3)));
 
-            var xml = new StringWriter();
-            new XmlSerializer(typeof(BeamNumber)).Serialize(xml, new BeamNumber(7));
-            Assert.Contains("<Number>7</Number>", xml.ToString());
+            Assert.Contains("<Number>7</Number>", Xml.Serialize(new BeamNumber(7)));
         }
     }
 

@@ -8,14 +8,18 @@ using Xunit;
 
 namespace CYNOTEC.TPS.Common.Model.Types.Tests
 {
-    public class ClinicalGoalXmlTests
+    internal static class Xml
     {
-        private static string Serialize<T>(T value)
+        internal static string Serialize<T>(T value)
         {
             var text = new StringWriter();
             new XmlSerializer(typeof(T)).Serialize(text, value);
             return text.ToString();
         }
+    }
+
+    public class ClinicalGoalXmlTests
+    {
 
         [Fact]
         public void GoalsObjectivesAndDvhPointsWriteTheirElements()
@@ -25,7 +29,7 @@ namespace CYNOTEC.TPS.Common.Model.Types.Tests
             var goal = new ClinicalGoal(MeasureType.MeasureTypeDQP_DXXX, "PTV", objective, "D95% >= 60.5 Gy",
                 GoalPriority.MostImportant, 2, "2 Gy", 61, "61 Gy", GoalEvalResult.Passed);
 
-            var goalXml = Serialize(goal);
+            var goalXml = Xml.Serialize(goal);
             foreach (var element in new[] { "<MeasureType>MeasureTypeDQP_DXXX</MeasureType>", "<StructureId>PTV</StructureId>",
                 "<Objective>D95% &gt;= 60.5 Gy</Objective>", "<Priority>MostImportant</Priority>",
                 "<VariationAcceptable>2 Gy</VariationAcceptable>", "<ActualValue>61 Gy</ActualValue>",
@@ -33,7 +37,7 @@ namespace CYNOTEC.TPS.Common.Model.Types.Tests
                 Assert.Contains(element, goalXml);
 
             Assert.Contains("<Type>Dose</Type><Value>95</Value><ValueUnit>Relative</ValueUnit><Operator>GreaterThanOrEqual</Operator>"
-                + "<Limit>60.5</Limit><LimitUnit>Absolute</LimitUnit>", Serialize(objective).Replace(Environment.NewLine, "").Replace(" ", ""));
+                + "<Limit>60.5</Limit><LimitUnit>Absolute</LimitUnit>", Xml.Serialize(objective).Replace(Environment.NewLine, "").Replace(" ", ""));
 
             var point = new DVHPoint(new DoseValue(1.5, "Gy"), 12.25, "cm3");
             var pointXml = new StringWriter();
@@ -68,10 +72,9 @@ namespace CYNOTEC.TPS.Common.Model.Types.Tests
             Assert.Equal("CodingScheme=FMA, Code=7088", code.ToString());
             Assert.Equal("CodingScheme=, Code=", new StructureCodeInfo().ToString());
 
-            var xml = new StringWriter();
-            new XmlSerializer(typeof(StructureCodeInfo)).Serialize(xml, code);
-            Assert.Contains("<Code>7088</Code>", xml.ToString());
-            Assert.Contains("<CodingScheme>FMA</CodingScheme>", xml.ToString());
+            var xml = Xml.Serialize(code);
+            Assert.Contains("<Code>7088</Code>", xml);
+            Assert.Contains("<CodingScheme>FMA</CodingScheme>", xml);
         }
     }
 
