@@ -26,12 +26,13 @@ foreach (var edge in segment.EdgeCoordinates)
     Console.WriteLine($"Segment edge at x = {edge.X} mm");
 
 // One clinical goal, written as XML.
+var goalDose = prescription * 0.95;
 var objective = new Objective(ObjectiveGoalType.Dose, 95, ObjectiveUnit.Relative,
-    ObjectiveOperator.GreaterThanOrEqual, prescription.Dose * 0.95, ObjectiveUnit.Absolute);
+    ObjectiveOperator.GreaterThanOrEqual, goalDose.Dose, ObjectiveUnit.Absolute);
 var actual = new DoseValue(58.1, "Gy");
-var goal = new ClinicalGoal(MeasureType.MeasureTypeDQP_DXXX, "PTV", objective, $"D95% >= {prescription * 0.95}",
+var goal = new ClinicalGoal(MeasureType.MeasureTypeDQP_DXXX, "PTV", objective, $"D95% >= {goalDose}",
     GoalPriority.MostImportant, 1, "1 Gy", actual.Dose, actual.ToString(),
-    actual >= prescription * 0.95 ? GoalEvalResult.Passed : GoalEvalResult.Failed);
+    actual >= goalDose ? GoalEvalResult.Passed : GoalEvalResult.Failed);
 var xml = new StringWriter();
 new XmlSerializer(typeof(ClinicalGoal)).Serialize(xml, goal);
 Console.WriteLine(xml);
