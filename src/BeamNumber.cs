@@ -10,7 +10,7 @@ namespace CYNOTEC.TPS.Common.Model.Types
     /// </summary>
     public struct BeamNumber : IXmlSerializable, IEquatable<BeamNumber>
     {
-        private static readonly int Undefined = -2147483648;
+        private static readonly int Undefined = int.MinValue;
         public static readonly BeamNumber NotABeamNumber = new BeamNumber(Undefined);
         private readonly int m_number;
 
