@@ -354,8 +354,7 @@ namespace CYNOTEC.TPS.Common.Model.Types
                 return string.Empty;
 
             // Uses the current culture for the decimal separator, unlike WriteXml.
-            var fmt = string.Format("F{0}", Decimals);
-            return Dose.ToString(fmt);
+            return Dose.ToString(string.Format("F{0}", Decimals));
         }
 
         private static void ThrowIfDifferentUnitsAllowUndefined(DoseValue dv1, DoseValue dv2)

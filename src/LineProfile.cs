@@ -44,7 +44,7 @@ namespace CYNOTEC.TPS.Common.Model.Types
         /// For example, origin (0,0,0) with step (1,0,0) puts index 3 at (3,0,0); indexes outside
         /// the data throw.
         /// </summary>
-        public ProfilePoint this[int index] => new ProfilePoint(Origin + Step * (double)index, Data[index]);
+        public ProfilePoint this[int index] => new ProfilePoint(Origin + Step * index, Data[index]);
 
         public int Count => Data.Length;
 

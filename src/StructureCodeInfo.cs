@@ -55,8 +55,7 @@ namespace CYNOTEC.TPS.Common.Model.Types
       {
         return false;
       }
-      var other = (StructureCodeInfo)obj;
-      return Equals(other);
+      return Equals((StructureCodeInfo)obj);
     }
 
     /// <summary>
