@@ -65,7 +65,7 @@ namespace CYNOTEC.TPS.Common.Model.Types
       }
     }
 
-    public System.Collections.Generic.IEnumerator<SegmentProfilePoint> GetEnumerator()
+    public IEnumerator<SegmentProfilePoint> GetEnumerator()
     {
       for (int ix = 0; ix < this.Count; ++ix)
       {
@@ -73,7 +73,7 @@ namespace CYNOTEC.TPS.Common.Model.Types
       }
     }
 
-    System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+    IEnumerator IEnumerable.GetEnumerator()
     {
       return this.GetEnumerator();
     }
